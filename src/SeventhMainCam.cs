@@ -35,8 +35,7 @@ public class SeventhMainCam : MonoBehaviour
             Application.Quit();
         }
 
-        // Uses EndScene (25), which is the same value as SeventhScene.
-        if (timer > SceneTimes.EndScene)
+        if (timer > SceneTimes.SeventhScene)
         {
             SceneManager.LoadScene("EndScene");
         }
