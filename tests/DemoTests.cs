@@ -13,15 +13,13 @@ public class DemoTests
         Program.DeclareScenes();
     }
 
-    // Runs frames of the given length for the given time; false once the demo has quit.
-    static bool Run(float seconds, float deltaTime = frame)
+    // Runs frames of the given length for the given time.
+    static void Run(float seconds, float deltaTime = frame)
     {
-        bool running = true;
-        for (int i = 0; i < Math.Round(seconds / deltaTime) && running; i++)
+        for (int i = 0; i < Math.Round(seconds / deltaTime); i++)
         {
-            running = PlayerLoop.Frame(deltaTime);
+            PlayerLoop.Frame(deltaTime);
         }
-        return running;
     }
 
     static T Find<T>() where T : Component => Assert.Single(Object.FindObjectsOfType<T>());
