@@ -8,11 +8,13 @@ public class Mover : MonoBehaviour
     public float xR = 10;
     public float yR = 10;
     public float zR = 10;
+    Vector3 origin;
 
 
     // Start is called before the first frame update
     void Start()
     {
+        origin = transform.position;
     }
 
     // Update is called once per frame
@@ -24,11 +26,10 @@ public class Mover : MonoBehaviour
         ya += 2.78f * Time.deltaTime;
         za += 3.23f * Time.deltaTime;
 
-        // Position is offset from the current position, not a fixed origin, so the sine offsets
-        // add up frame after frame and the object drifts.
-        float xx = transform.position.x + xR * Mathf.Sin(xa);
-        float yy =  transform.position.y + yR * Mathf.Sin(ya);
-        float zz =  transform.position.z + zR * Mathf.Sin(za);
+        // Position is offset from where the object started, so it swings around that point.
+        float xx = origin.x + xR * Mathf.Sin(xa);
+        float yy =  origin.y + yR * Mathf.Sin(ya);
+        float zz =  origin.z + zR * Mathf.Sin(za);
 
         transform.position = new Vector3(xx,yy,zz);
     }

@@ -137,6 +137,8 @@ public class DemoTests
         Assert.Equal(before.x + 10 * Math.Sin(0.2), after.x, 0.001);
         Assert.Equal(before.y + 10 * Math.Sin(0.278), after.y, 0.001);
         Assert.Equal(before.z + 10 * Math.Sin(0.323), after.z, 0.001);
+        Run(0.1f, 0.1f);
+        Assert.Equal(before.x + 10 * Math.Sin(0.4), mover.position.x, 0.001);
     }
 
     [Fact]
