@@ -29,18 +29,18 @@ public class StartSceneMainCamera : MonoBehaviour
 
         musicTimer += Time.deltaTime;
         // One beat at 122 BPM is about 0.492 seconds.
-        float ss = (60/122f);
+        float beat = 60/122f;
         
         // The swizzle is applied only in the last 0.12 seconds before each beat, on X and Y in
         // turn.
-        if (musicTimer > ss - 0.12f)
+        if (musicTimer > beat - 0.12f)
         {
             if (axis) vx = 0.07f;
             else vy = 0.07f;
         }
-        if (musicTimer > ss + 0.01)
+        if (musicTimer > beat + 0.01)
         {
-            // The timer is reset to 0.01 rather than 0, so the beat period stays about ss.
+            // The timer is reset to 0.01 rather than 0, so the period stays about one beat.
             musicTimer = 0.01f;
             axis = !axis;
         }
