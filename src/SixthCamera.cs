@@ -15,11 +15,11 @@ public class SixthCamera : MonoBehaviour
     {
         // Euler angles read back from the quaternion can be normalised differently each frame, but
         // subtracting a small step still spins the camera steadily.
-        Vector3 np = transform.rotation.eulerAngles;
+        Vector3 angles = transform.rotation.eulerAngles;
 
         // Rotation rate is in degrees per second for each axis.
-        np -= new Vector3(10f,19f,21) * Time.deltaTime;
-        transform.rotation= Quaternion.Euler(np);
+        angles -= new Vector3(10f,19f,21) * Time.deltaTime;
+        transform.rotation= Quaternion.Euler(angles);
 
         timer += Time.deltaTime;
         if (timer > SceneTimes.SixthScene)
