@@ -57,8 +57,7 @@ public class RubberCube : MonoBehaviour
                 vertices[v] = p;
 
                 // Tangents
-                Vector4 tangent = new Vector4(1f, 0f, 0f, -1f);
-                tangents[v] = tangent;
+                tangents[v] = new Vector4(1f, 0f, 0f, -1f);
 
                 // UV coords
                 uvs[v] = new Vector2(size * Mathf.Sin(a), i/scale);
